@@ -1,0 +1,9 @@
+using System;
+
+namespace SelroTro.ClOgolneLokal
+{
+    public interface ILogger
+    {
+        void ZapiszDoLogu(string tekst, Exception ex = null);
+    }
+}

@@ -207,6 +207,7 @@ namespace SelroTro.SerwerWydruku
                 {
                     _log.ZapiszDoLogu("Problem z pobraniem filii!");
                     MessageBox.Show("Problem z pobraniem filii!", "Błąd");
+                    _filie = new ClFilia[0];
                 }
                 // Branches are shown by their Skrot property. The selected item is the ClFilia
                 // object itself, which the save handler casts back.
@@ -234,8 +235,8 @@ namespace SelroTro.SerwerWydruku
             if (listViewDrukarki.SelectedItems.Count > 0)
             {
                 ListViewItem item = listViewDrukarki.SelectedItems[0];
-                // The dialog edits a copy returned through okno.Drukarki, and the item's Tag is
-                // replaced with it.
+                // The dialog edits the given instance, the one the settings array holds, so the
+                // edit is saved; okno.Drukarki returns that same instance.
                 ClUstawieniaDrukXml drukarki = (ClUstawieniaDrukXml) item.Tag;
                 FmDrukarki okno = new FmDrukarki(drukarki, null, Tryb.Zwykla, false);
                 if (okno.ShowDialog() == DialogResult.OK)

@@ -421,7 +421,7 @@ namespace SelroTro.SerwerWydruku
                 {
                     foreach (var plik in wynik.Pliki)
                     {
-                        string nazwa = plik.NazwaPliku.Contains(".rpt") ? "Szablony\\" + plik.NazwaPliku : plik.NazwaPliku;
+                        string nazwa = plik.NazwaPliku.Contains(".rpt") ? Path.Combine("Szablony", plik.NazwaPliku) : plik.NazwaPliku;
                         if (!CzySciezkaWKatalogu(nazwa))
                         {
                             _log.ZapiszDoLogu("Nieprawidłowa nazwa pliku aktualizacji SW: " + plik.NazwaPliku, null);
@@ -433,7 +433,7 @@ namespace SelroTro.SerwerWydruku
                     foreach (var plik in wynik.Pliki)
                     {
                         // jeżeli to szablon wrzucamy do nowe folderu
-                        string nazwaPliku = plik.NazwaPliku.Contains(".rpt") ? "Szablony\\" + plik.NazwaPliku : plik.NazwaPliku;
+                        string nazwaPliku = plik.NazwaPliku.Contains(".rpt") ? Path.Combine("Szablony", plik.NazwaPliku) : plik.NazwaPliku;
 
                         if (File.Exists(nazwaPliku))
                         {
@@ -494,7 +494,7 @@ namespace SelroTro.SerwerWydruku
             string sciezkaAplikacji = Application.StartupPath;
 
             KasujTmp(sciezkaAplikacji);
-            KasujTmp(sciezkaAplikacji + "\\Szablony");
+            KasujTmp(Path.Combine(sciezkaAplikacji, "Szablony"));
         }
 
         private void KasujTmp(string sciezkaAplikacji)

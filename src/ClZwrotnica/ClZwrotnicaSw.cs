@@ -12,18 +12,18 @@ namespace SelroTro.ClZwrotnica
     /// </summary>
     public class ClZwrotnicaSw
     {
-        private readonly ChannelFactory<IZwrotnicaSw> _fabryka;
+        private readonly BasicHttpBinding _binding;
+        private readonly EndpointAddress _adres;
 
         public ClZwrotnicaSw()
         {
-            var binding = new BasicHttpBinding
+            _binding = new BasicHttpBinding
             {
                 MaxBufferSize = 64000000,
                 MaxReceivedMessageSize = 64000000,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max
             };
-            _fabryka = new ChannelFactory<IZwrotnicaSw>(binding,
-                new EndpointAddress(ConfigurationManager.AppSettings["adres_ws"]));
+            _adres = new EndpointAddress(ConfigurationManager.AppSettings["adres_ws"]);
         }
 
         public ClFilia[] PobierzFilie()
@@ -57,16 +57,19 @@ namespace SelroTro.ClZwrotnica
 
         private T Wywolaj<T>(Func<IZwrotnicaSw, T> operacja, string nazwa)
         {
-            IZwrotnicaSw kanal = _fabryka.CreateChannel();
+            // Fabryka na każde wywołanie: pod Mono Abort kanału zamyka też jego fabrykę.
+            var fabryka = new ChannelFactory<IZwrotnicaSw>(_binding, _adres);
             try
             {
+                IZwrotnicaSw kanal = fabryka.CreateChannel();
                 T wynik = operacja(kanal);
                 ((IClientChannel)kanal).Close();
+                fabryka.Close();
                 return wynik;
             }
             catch (Exception ex)
             {
-                ((IClientChannel)kanal).Abort();
+                fabryka.Abort();
                 LogowanieBledow.Instance.ZapiszDoLogu("ClZwrotnicaSw." + nazwa, ex);
                 return default(T);
             }

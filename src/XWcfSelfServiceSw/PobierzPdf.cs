@@ -14,6 +14,7 @@ namespace SelroTro.XWcfSelfServiceSw
     /// <summary>
     /// Zwraca wydruk jako PDF; szablony wspólne dla wszystkich wywołań, z zapisanych ustawień.
     /// </summary>
+    [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
     public class PobierzPdf : IPobierzPdf
     {
         private static readonly object Blokada = new object();

@@ -111,7 +111,7 @@ namespace SerwerCentralny
             lock (_blokada)
             {
                 string plik = Directory.GetFiles(Path.Combine(_folder, "kolejka"), idWydruku + "_*.xml", SearchOption.AllDirectories)
-                    .FirstOrDefault(p => DajWydruk(p).IdWydruku == idWydruku);
+                    .FirstOrDefault();
                 if (plik == null)
                 {
                     throw new FaultException("Brak wydruku " + idWydruku);

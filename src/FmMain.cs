@@ -152,12 +152,18 @@ namespace SelroTro.SerwerWydruku
             _serviceHost.AddServiceEndpoint(typeof(IPobierzPdf), myBinding, ClUstawieniaStatic.DefKoncowka);
             ServiceMetadataBehavior metadataBehavior = new ServiceMetadataBehavior
             {
-                HttpGetEnabled = true,
-                MetadataExporter =
-                {
-                    PolicyVersion = PolicyVersion.Policy15
-                }
+                HttpGetEnabled = true
             };
+            // Mono nie ma settera PolicyVersion; w osobnej metodzie (lambda) jego brak da się złapać.
+            Action ustawPolicyVersion = () => metadataBehavior.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+            try
+            {
+                ustawPolicyVersion();
+            }
+            catch (MissingMethodException)
+            {
+                // Pod Mono metadane zostają w domyślnej wersji polityki.
+            }
             _serviceHost.Description.Behaviors.Add(metadataBehavior);
             _serviceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexHttpBinding(), "mex");
 

@@ -2,6 +2,9 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using SelroTro.ClDataContract;
 using SelroTro.ClOgolneLokal;
 using SelroTro.SerwerWydruku;
@@ -12,30 +15,43 @@ namespace SerwerWydruku.Tests
 {
     public class SerwisTesty
     {
+        /// <summary>
+        /// The host opened on the window's thread serves calls through its message loop, so the call
+        /// goes from another thread while this one pumps messages, as Application.Run does.
+        /// </summary>
+        private static byte[] Pompuj(Func<byte[]> wywolanie)
+        {
+            Task<byte[]> zadanie = Task.Run(wywolanie);
+            while (!zadanie.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return zadanie.GetAwaiter().GetResult();
+        }
+
         [Fact]
         public void SerwisPdfOddajePdfWydrukuABrakSzablonuJakoBlad()
         {
             using (var srodowisko = new Srodowisko())
+            using (var fm = new FmMain())
             {
-                // FmMain.HostServiceStart less the PolicyVersion line, which Mono lacks.
-                var host = new ServiceHost(typeof(PobierzPdf), new Uri("http://localhost:8733/SerwerWydruku/"));
-                host.AddServiceEndpoint(typeof(IPobierzPdf), new BasicHttpBinding { Namespace = "http://selrotro.example/" }, ClUstawieniaStatic.DefKoncowka);
-                host.Open();
+                Srodowisko.Wywolaj(fm, "HostServiceStart");
                 var fabryka = new ChannelFactory<IPobierzPdf>(new BasicHttpBinding { MaxReceivedMessageSize = 64000000 },
                     "http://localhost:8733/SerwerWydruku/" + ClUstawieniaStatic.DefKoncowka);
                 try
                 {
-                    byte[] pdf = fabryka.CreateChannel().PobierzPdfWydruku(SzablonyTesty.Wydruk(srodowisko.Dane, 1, "PC1", "Fa2", 1));
+                    byte[] pdf = Pompuj(() => fabryka.CreateChannel().PobierzPdfWydruku(SzablonyTesty.Wydruk(srodowisko.Dane, 1, "PC1", "Fa2", 1)));
                     Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
 
                     var brak = Assert.ThrowsAny<FaultException>(() =>
-                        fabryka.CreateChannel().PobierzPdfWydruku(SzablonyTesty.Wydruk(srodowisko.Dane, 5, "PC2", "Pz2", 1)));
+                        Pompuj(() => fabryka.CreateChannel().PobierzPdfWydruku(SzablonyTesty.Wydruk(srodowisko.Dane, 5, "PC2", "Pz2", 1))));
                     Assert.Contains("Pz2", brak.Message);
                 }
                 finally
                 {
                     fabryka.Abort();
-                    host.Abort();
+                    Srodowisko.Pole<ServiceHost>(fm, "_serviceHost").Abort();
                 }
             }
         }

@@ -2,8 +2,9 @@
 // Only the members the project calls. A real .rpt is binary; this one reads a plain-text
 // template: {Tabela.Pole} is a field, {?Nazwa} a parameter, and a line with fields is written
 // once per row of its table. PrintToPrinter appends the page, once per copy, to
-// Drukarki/<PrinterName>.txt of the current folder; the PDF comes from PDFsharp.
+// Drukarki/<PrinterName>.txt of the current folder, one lock per file; the PDF comes from PDFsharp.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -17,7 +18,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class ReportDocument : IDisposable
     {
         private static readonly Regex Znacznik = new Regex(@"\{(\?)?([^{}.?]+)(?:\.([^{}]+))?\}");
-        private static readonly object BlokadaDrukarek = new object();
+        private static readonly ConcurrentDictionary<string, object> BlokadyDrukarek = new ConcurrentDictionary<string, object>();
 
         private string[] _linie = new string[0];
         private DataSet _dane = new DataSet();
@@ -87,7 +88,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             Directory.CreateDirectory(katalog);
             string plik = Path.Combine(katalog, string.Join("_", PrintOptions.PrinterName.Split(Path.GetInvalidFileNameChars())) + ".txt");
             string strona = Renderuj() + "\f" + Environment.NewLine;
-            lock (BlokadaDrukarek)
+            lock (BlokadyDrukarek.GetOrAdd(plik, p => new object()))
             {
                 for (int i = 0; i < nCopies; i++)
                 {

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using CrystalDecisions.CrystalReports.Engine;
 using SelroTro.ClDrukujSw;
 using SelroTro.ClOgolneLokal;
 using SelroTro.ClZwrotnica;
@@ -73,8 +76,21 @@ namespace SerwerWydruku.Tests
                 var kolejka = new ClDrukujDrukarkaWatkiPrzed(zwrotnica,
                     new ClPrzygotujSzablon("1.0.0", zwrotnica, LogowanieBledow.Instance, ustawienia, true), LogowanieBledow.Instance, ustawienia);
 
-                kolejka.Drukuj();
-                kolejka.Drukuj();
+                // Drukarka HP zajęta: Epson drukuje i zgłasza status, oba wydruki PC1 czekają.
+                object drukarkaHp = ((ConcurrentDictionary<string, object>)typeof(ReportDocument).GetField("BlokadyDrukarek",
+                    BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).GetOrAdd(Path.GetFullPath(Path.Combine("Drukarki", "HP.txt")), p => new object());
+                Monitor.Enter(drukarkaHp);
+                try
+                {
+                    kolejka.Drukuj();
+                    kolejka.Drukuj();
+                    Czekaj(() => File.Exists(Path.Combine(srodowisko.Dane, "wydrukowane", "2_PC2_Wz2_1.xml")));
+                    Assert.Equal(2, Directory.GetFiles(Path.Combine(srodowisko.Dane, "kolejka", "1", "SW1"), "*_PC1_*").Length);
+                }
+                finally
+                {
+                    Monitor.Exit(drukarkaHp);
+                }
                 Czekaj(() => !kolejka.CzyWatekiDrukujPracuj);
                 kolejka.Drukuj();
                 Czekaj(() => !kolejka.CzyWatekiDrukujPracuj);

@@ -16,6 +16,7 @@ namespace SelroTro.ClDrukujSw
         private readonly object _blokada = new object();
         private readonly Dictionary<string, Task> _lancuchy = new Dictionary<string, Task>();
         private readonly HashSet<long> _przekazane = new HashSet<long>();
+        private readonly HashSet<long> _zakonczone = new HashSet<long>();
 
         public ClDrukujDrukarkaWatkiPrzed(ClZwrotnicaSw zwrotnica, ClPrzygotujSzablon szablony, ILogger log, ClUstawienia ustawienia)
         {
@@ -46,6 +47,11 @@ namespace SelroTro.ClDrukujSw
             CzyDrukujWatkiPrzedPracuje = true;
             try
             {
+                long[] zakonczone;
+                lock (_blokada)
+                {
+                    zakonczone = _zakonczone.ToArray();
+                }
                 ClWydruk[] wydruki = _drukuj.PobierzWydruki();
                 if (wydruki == null)
                 {
@@ -53,6 +59,13 @@ namespace SelroTro.ClDrukujSw
                 }
                 lock (_blokada)
                 {
+                    // Tylko wydruki skończone przed pobraniem listy: jej stan zna już ich status,
+                    // a skończony później bywa na niej jeszcze i nie może pójść drugi raz.
+                    foreach (long id in zakonczone)
+                    {
+                        _zakonczone.Remove(id);
+                        _przekazane.Remove(id);
+                    }
                     foreach (ClWydruk wydruk in wydruki.Where(w => _przekazane.Add(w.IdWydruku)))
                     {
                         string klucz = wydruk.Lokalizacja ?? string.Empty;
@@ -74,7 +87,7 @@ namespace SelroTro.ClDrukujSw
             _drukuj.DrukujWydruk(wydruk);
             lock (_blokada)
             {
-                _przekazane.Remove(wydruk.IdWydruku);
+                _zakonczone.Add(wydruk.IdWydruku);
             }
         }
     }

@@ -211,8 +211,8 @@ namespace SelroTro.SerwerWydruku
             {
                 if (_noweMultiWatki)
                 {
-                    if ((_kontrola != null && !_kontrola.CzyKrytycznyBladKontroli) ||
-                         (_kolejakNowa != null && _kolejakNowa.CzyKrytycznyBladPrzed) || !_czyPoAktualizacji)
+                    if (!_czyPoAktualizacji && ((_kontrola != null && !_kontrola.CzyKrytycznyBladKontroli) ||
+                         (_kolejakNowa != null && _kolejakNowa.CzyKrytycznyBladPrzed)))
                     {
                         if (MessageBox.Show("Zamknięcie aplikacji spowoduje zatrzymanie wydruków. Czy kontynuować zamykanie ?", "Koniec",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
@@ -224,8 +224,8 @@ namespace SelroTro.SerwerWydruku
                 }
                 else
                 {
-                    if ((_kontrola != null && !_kontrola.CzyKrytycznyBladKontroli) ||
-                         (_kolejka != null && _kolejka.CzyKrytycznyBlad) || !_czyPoAktualizacji)
+                    if (!_czyPoAktualizacji && ((_kontrola != null && !_kontrola.CzyKrytycznyBladKontroli) ||
+                         (_kolejka != null && _kolejka.CzyKrytycznyBlad)))
                     {
                         if (MessageBox.Show("Zamknięcie aplikacji spowoduje zatrzymanie wydruków. Czy kontynuować zamykanie ?", "Koniec",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
@@ -357,11 +357,11 @@ namespace SelroTro.SerwerWydruku
 
         private void SprawdzZamknijPoKrytycznychBledach()
         {
-            _iloscKrytycznychBledow++;
-            if (_iloscKrytycznychBledow > IloscKrytycznychBledowMax)
+            if (System.Threading.Interlocked.Increment(ref _iloscKrytycznychBledow) > IloscKrytycznychBledowMax)
             {
                 _log.ZapiszDoLogu("Zamkniecie aplikacji z powodu błędów! " + IloscKrytycznychBledowMax, null);
-                Close();
+                // Wołane z wątków roboczych: okno zamyka jego własny wątek.
+                Invoke(new Action(Close));
             }
         }
 
@@ -443,6 +443,8 @@ namespace SelroTro.SerwerWydruku
 
                         if (File.Exists(nazwaPliku))
                         {
+                            // Kopia z poprzedniej aktualizacji (nieskasowana przy starcie) ustępuje nowej.
+                            File.Delete(nazwaPliku + ".tmp");
                             File.Move(nazwaPliku, nazwaPliku + ".tmp");
                             var infox = new FileInfo(nazwaPliku + ".tmp")
                             {

@@ -86,7 +86,13 @@ namespace SerwerWydruku.Tests
                 Assert.Equal("stary", File.ReadAllText(Path.Combine("Szablony", "Fa2.rpt.tmp")));
                 Assert.Contains(Srodowisko.Log(), l => l.Contains("SW został zaktualizowany do nowej wersji"));
 
-                File.WriteAllText(Path.Combine(katalog, "wersja.txt"), "1.0.2\nnowy.txt\n../x.txt");
+                // Kopia .tmp zostawiona przez poprzednią aktualizację nie blokuje następnej.
+                File.WriteAllText(Path.Combine(katalog, "wersja.txt"), "1.0.2");
+                File.WriteAllText(Path.Combine(katalog, "Fa2.rpt"), "trzeci szablon");
+                Assert.True(Aktualizuj());
+                Assert.Equal("trzeci szablon", File.ReadAllText(Path.Combine("Szablony", "Fa2.rpt")));
+
+                File.WriteAllText(Path.Combine(katalog, "wersja.txt"), "1.0.3\nnowy.txt\n../x.txt");
                 File.WriteAllText(Path.Combine(srodowisko.Dane, "x.txt"), "poza katalogiem");
                 File.WriteAllText(Path.Combine(katalog, "nowy.txt"), "jeszcze nowsza");
                 Assert.False(Aktualizuj());

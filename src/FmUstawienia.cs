@@ -273,7 +273,10 @@ namespace SelroTro.SerwerWydruku
             {
                 var diag = new FolderBrowserDialog();
                 DialogResult rs = diag.ShowDialog();
-                tbSciezkaPdf.Text = diag.SelectedPath;
+                if (rs == DialogResult.OK)
+                {
+                    tbSciezkaPdf.Text = diag.SelectedPath;
+                }
             }
             catch (Exception ex)
             {
@@ -582,9 +585,17 @@ namespace SelroTro.SerwerWydruku
                 labPostep.Text = "W trakcie zapisu ... ";
                 // ZapiszPlik runs on a worker thread, so every settings field above must be
                 // assigned before it starts. The continuation is scheduled on the UI
-                // synchronization context, because only that thread may write labPostep.
+                // synchronization context, because only that thread may write labPostep. The form
+                // is closed by then, so a failure is also shown in a message box.
                 Task.Factory.StartNew(ZapiszPlik)
-                    .ContinueWith(t => labPostep.Text = t.Result ? "Zapis zakończony powodzeniem." : "Zapis zakończony błędem! Zobacz log błędów.", TaskScheduler.FromCurrentSynchronizationContext());
+                    .ContinueWith(t =>
+                    {
+                        labPostep.Text = t.Result ? "Zapis zakończony powodzeniem." : "Zapis zakończony błędem! Zobacz log błędów.";
+                        if (!t.Result)
+                        {
+                            MessageBox.Show(labPostep.Text, "Błąd");
+                        }
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
                 // The window title is rebuilt from the saved branch short name and instance name,
                 // so it shows "Brak filii" when no branch was chosen.
                 this.Text = string.Format("{0} {1}", _ustaw.Ustawienia.Skrot,_ustaw.Ustawienia.NazwaInstancjiSw);
@@ -603,7 +614,7 @@ namespace SelroTro.SerwerWydruku
         /// <summary>
         /// Writes the settings XML to _ustaw.Sciezka and then the WieleInstancji key to the
         /// application config. Returns true only if both steps succeed. Any exception is logged and
-        /// turned into false, so the caller learns of a failure only from the status label.
+        /// turned into false, which the caller shows on the status label and in a message box.
         /// </summary>
         private bool ZapiszPlik()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SelroTro.ClOgolneLokal;
@@ -46,6 +47,30 @@ namespace SerwerWydruku.Tests
                 Assert.True(wczytane.Ustawienia.CzyZadluzenieFa);
                 Assert.Equal("http://localhost:9000/", wczytane.Ustawienia.AdresyZewnetrzneSw.Single());
                 Assert.Equal("Epson", wczytane.Ustawienia.ListaLokalnychDrukarek[1].NazwaDrukarki);
+            }
+        }
+
+        [Fact]
+        public void OknoUstawienBezFiliiDzialaAnulowanyFolderIBladZapisuWidoczne()
+        {
+            using (var srodowisko = new Srodowisko(false))
+            {
+                var ustawienia = Srodowisko.Ustawienia();
+                ustawienia.Ustawienia.SciezkaZapisPdfRyn = srodowisko.Katalog;
+                ustawienia.Sciezka = Path.Combine(srodowisko.Katalog, "brak", "UstawieniaSW.xml");
+                using (var fm = new FmUstawienia(LogowanieBledow.Instance, new ClZwrotnicaSw(), null, ustawienia))
+                {
+                    Assert.Equal(new[] { "Błąd" }, Srodowisko.ZamykajOkna(() => Srodowisko.Wywolaj(fm, "FmUstawienia_Load", fm, EventArgs.Empty), () => true));
+                    Assert.False(fm.IsDisposed);
+
+                    Srodowisko.ZamykajOkna(() => Srodowisko.Wywolaj(fm, "button6_Click", fm, EventArgs.Empty), () => true);
+                    Assert.Equal(srodowisko.Katalog, Srodowisko.Pole<TextBox>(fm, "tbSciezkaPdf").Text);
+
+                    var labPostep = Srodowisko.Pole<Label>(fm, "labPostep");
+                    Assert.Contains("Błąd", Srodowisko.ZamykajOkna(() => Srodowisko.Wywolaj(fm, "button8_Click", fm, EventArgs.Empty),
+                        () => labPostep.Text.StartsWith("Zapis")));
+                    Assert.Equal("Zapis zakończony błędem! Zobacz log błędów.", labPostep.Text);
+                }
             }
         }
 

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
 using SelroTro.ClOgolneLokal;
 using Xunit;
 
@@ -75,6 +78,35 @@ namespace SerwerWydruku.Tests
         public static T Pole<T>(object obiekt, string nazwa)
         {
             return (T)obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obiekt);
+        }
+
+        /// <summary>
+        /// Runs akcja on this thread, then pumps messages until czyKoniec holds; each modal window
+        /// (message box, dialog) opened meanwhile is cancelled. Returns their titles.
+        /// </summary>
+        public static List<string> ZamykajOkna(Action akcja, Func<bool> czyKoniec)
+        {
+            var tytuly = new List<string>();
+            using (var zegar = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                zegar.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        tytuly.Add(okno.Text);
+                        okno.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                zegar.Start();
+                akcja();
+                DateTime limit = DateTime.Now.AddSeconds(30);
+                while (!czyKoniec() && DateTime.Now < limit)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            return tytuly;
         }
 
         public static string[] Log()

@@ -51,7 +51,7 @@ namespace SerwerWydruku.Tests
                 finally
                 {
                     fabryka.Abort();
-                    Srodowisko.Pole<ServiceHost>(fm, "_serviceHost").Abort();
+                    Srodowisko.Wywolaj(fm, "FmMain_FormClosed", fm, null);
                 }
             }
         }

@@ -42,7 +42,7 @@ namespace SerwerWydruku.Tests
 
         public void ZatrzymajCentrale()
         {
-            _centrala?.Abort();
+            _centrala?.Close();
             _centrala = null;
         }
 

@@ -586,7 +586,7 @@ namespace SelroTro.SerwerWydruku
                 // ZapiszPlik runs on a worker thread, so every settings field above must be
                 // assigned before it starts. The continuation is scheduled on the UI
                 // synchronization context, because only that thread may write labPostep. The form
-                // is closed by then, so a failure is also shown in a message box.
+                // closes right after, so a failure is also shown in a message box.
                 Task.Factory.StartNew(ZapiszPlik)
                     .ContinueWith(t =>
                     {

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.ServiceModel;
-using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using SelroTro.ClDataContract;
 using SelroTro.ClOgolneLokal;
 using SelroTro.SerwerWydruku;
@@ -22,11 +20,7 @@ namespace SerwerWydruku.Tests
         private static byte[] Pompuj(Func<byte[]> wywolanie)
         {
             Task<byte[]> zadanie = Task.Run(wywolanie);
-            while (!zadanie.IsCompleted)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            Srodowisko.PompujAz(() => zadanie.IsCompleted);
             return zadanie.GetAwaiter().GetResult();
         }
 

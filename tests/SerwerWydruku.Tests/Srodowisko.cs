@@ -99,14 +99,22 @@ namespace SerwerWydruku.Tests
                 };
                 zegar.Start();
                 akcja();
-                DateTime limit = DateTime.Now.AddSeconds(30);
-                while (!czyKoniec() && DateTime.Now < limit)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
+                PompujAz(czyKoniec);
             }
             return tytuly;
+        }
+
+        /// <summary>
+        /// Pumps this thread's messages, as Application.Run does, until czyKoniec holds (at most 30 s).
+        /// </summary>
+        public static void PompujAz(Func<bool> czyKoniec)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            while (!czyKoniec() && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         public static string[] Log()

@@ -19,7 +19,7 @@ namespace SelroTro.SerwerWydruku
     {
         private ClPrzygotujSzablon _szablony = null;
         private ClDrukuj _kolejka;
-        private ClDrukujDrukarkaWatkiPrzed _kolejakNowa;
+        private ClDrukujDrukarkaWatkiPrzed _kolejkaNowa;
         private ClUstawienia _ustawienia;
 
         private ClKontrola _kontrola;
@@ -74,7 +74,7 @@ namespace SelroTro.SerwerWydruku
                     _szablony = new ClPrzygotujSzablon(ProductVersion, _zwrotnica, _log, _ustawienia, !_ustawienia.PobierzSzablonyDysk);
                     if (_noweMultiWatki)
                     {
-                        _kolejakNowa = new ClDrukujDrukarkaWatkiPrzed(_zwrotnica, _szablony, _log, _ustawienia);
+                        _kolejkaNowa = new ClDrukujDrukarkaWatkiPrzed(_zwrotnica, _szablony, _log, _ustawienia);
                     }
                     else
                     {
@@ -84,7 +84,7 @@ namespace SelroTro.SerwerWydruku
                     {
                         if (_noweMultiWatki)
                         {
-                            if (_kolejakNowa == null || _szablony == null)
+                            if (_kolejkaNowa == null || _szablony == null)
                             {
                                 _log.ZapiszDoLogu("OnStart - kolejkaNowa null lub szablon null", null);
                                 return; 
@@ -212,7 +212,7 @@ namespace SelroTro.SerwerWydruku
                 if (_noweMultiWatki)
                 {
                     if (!_czyPoAktualizacji && ((_kontrola != null && !_kontrola.CzyKrytycznyBladKontroli) ||
-                         (_kolejakNowa != null && _kolejakNowa.CzyKrytycznyBladPrzed)))
+                         (_kolejkaNowa != null && _kolejkaNowa.CzyKrytycznyBladPrzed)))
                     {
                         if (MessageBox.Show("Zamknięcie aplikacji spowoduje zatrzymanie wydruków. Czy kontynuować zamykanie ?", "Koniec",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
@@ -240,7 +240,7 @@ namespace SelroTro.SerwerWydruku
                 timerKontrola.Enabled = false;
                 timerKasujBledy.Enabled = false;
 
-                Task.Factory.StartNew(CzekajNaZakoncznieWydrukow).Wait(30000);
+                Task.Factory.StartNew(CzekajNaZakonczenieWydrukow).Wait(30000);
 
                 _log.ZapiszDoLogu("Stop Serwisu SW", null);
             }
@@ -250,12 +250,12 @@ namespace SelroTro.SerwerWydruku
             }
         }
 
-        private void CzekajNaZakoncznieWydrukow()
+        private void CzekajNaZakonczenieWydrukow()
         {
             if (_noweMultiWatki)
             {
-                if (_kolejakNowa == null) return;
-                while (_kolejakNowa.CzyDrukujWatkiPrzedPracuje || _kolejakNowa.CzyWatekiDrukujPracuj)
+                if (_kolejkaNowa == null) return;
+                while (_kolejkaNowa.CzyDrukujWatkiPrzedPracuje || _kolejkaNowa.CzyWatkiDrukujPracuja)
                 {
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -313,13 +313,13 @@ namespace SelroTro.SerwerWydruku
             {
                 if (_noweMultiWatki)
                 {
-                    if (_kolejakNowa.CzyKrytycznyBladPrzed)
+                    if (_kolejkaNowa.CzyKrytycznyBladPrzed)
                     {
                         SprawdzZamknijPoKrytycznychBledach();
-                        _kolejakNowa.CzyKrytycznyBladPrzed = false;
+                        _kolejkaNowa.CzyKrytycznyBladPrzed = false;
                     }
-                    if (!_kolejakNowa.CzyDrukujWatkiPrzedPracuje)
-                        _kolejakNowa.Drukuj();
+                    if (!_kolejkaNowa.CzyDrukujWatkiPrzedPracuje)
+                        _kolejkaNowa.Drukuj();
                 }
                 else
                 {

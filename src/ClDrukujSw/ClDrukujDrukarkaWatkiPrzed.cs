@@ -25,7 +25,7 @@ namespace SelroTro.ClDrukujSw
 
         public bool CzyDrukujWatkiPrzedPracuje { get; private set; }
 
-        public bool CzyWatekiDrukujPracuj
+        public bool CzyWatkiDrukujPracuja
         {
             get
             {

@@ -91,9 +91,9 @@ namespace SerwerWydruku.Tests
                 {
                     Monitor.Exit(drukarkaHp);
                 }
-                Czekaj(() => !kolejka.CzyWatekiDrukujPracuj);
+                Czekaj(() => !kolejka.CzyWatkiDrukujPracuja);
                 kolejka.Drukuj();
-                Czekaj(() => !kolejka.CzyWatekiDrukujPracuj);
+                Czekaj(() => !kolejka.CzyWatkiDrukujPracuja);
 
                 SprawdzWynik(srodowisko);
                 string[] hp = File.ReadAllLines(Path.Combine("Drukarki", "HP.txt"));

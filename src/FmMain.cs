@@ -446,7 +446,7 @@ namespace SelroTro.SerwerWydruku
                             // Kopia z poprzedniej aktualizacji (nieskasowana przy starcie) ustępuje nowej.
                             File.Delete(nazwaPliku + ".tmp");
                             File.Move(nazwaPliku, nazwaPliku + ".tmp");
-                            var infox = new FileInfo(nazwaPliku + ".tmp")
+                            new FileInfo(nazwaPliku + ".tmp")
                             {
                                 Attributes = FileAttributes.Hidden
                             };
@@ -508,7 +508,7 @@ namespace SelroTro.SerwerWydruku
         private void KasujTmp(string sciezkaAplikacji)
         {
             var dirInfo = new DirectoryInfo(sciezkaAplikacji);
-            if (!(new DirectoryInfo(dirInfo.FullName)).Exists) return;
+            if (!dirInfo.Exists) return;
             FileInfo[] files = dirInfo.GetFiles("*.tmp");
             foreach (FileInfo file in files)
             {

@@ -47,7 +47,7 @@ namespace SelroTro.SerwerWydruku
             // timer
             // 
             this.timer.Interval = 1000;
-            this.timer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // timerKontrola
             // 

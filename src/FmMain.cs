@@ -286,7 +286,7 @@ namespace SelroTro.SerwerWydruku
             notifyIcon1.Text = "Serwer Wydruku";
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_Tick(object sender, EventArgs e)
         {
             if (!backgroundWorkerKolejka.IsBusy)
             {

@@ -306,7 +306,7 @@ namespace SelroTro.SerwerWydruku
             this.listViewAdres.TabIndex = 21;
             this.listViewAdres.UseCompatibleStateImageBehavior = false;
             this.listViewAdres.View = System.Windows.Forms.View.Details;
-            this.listViewAdres.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this.listViewAdres.DoubleClick += new System.EventHandler(this.listViewAdres_DoubleClick);
             // 
             // columnHeader5
             // 
@@ -378,7 +378,7 @@ namespace SelroTro.SerwerWydruku
             this.cbZmienStanWydruku.TabIndex = 3;
             this.cbZmienStanWydruku.Text = "Zmień stan wydruku";
             this.cbZmienStanWydruku.UseVisualStyleBackColor = true;
-            this.cbZmienStanWydruku.CheckedChanged += new System.EventHandler(this.cbsZmienStanWydruku_CheckedChanged);
+            this.cbZmienStanWydruku.CheckedChanged += new System.EventHandler(this.cbZmienStanWydruku_CheckedChanged);
             // 
             // tbStanWydruku
             // 
@@ -387,7 +387,7 @@ namespace SelroTro.SerwerWydruku
             this.tbStanWydruku.Name = "tbStanWydruku";
             this.tbStanWydruku.Size = new System.Drawing.Size(158, 20);
             this.tbStanWydruku.TabIndex = 1;
-            this.tbStanWydruku.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.tbStanWydruku.TextChanged += new System.EventHandler(this.tbStanWydruku_TextChanged);
             // 
             // groupBox9
             // 
@@ -1045,7 +1045,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonPg.TabIndex = 21;
             this.cbSzablonPg.Text = "Szablon Pg";
             this.cbSzablonPg.UseVisualStyleBackColor = true;
-            this.cbSzablonPg.CheckedChanged += new System.EventHandler(this.cbNowyPB_CheckedChanged);
+            this.cbSzablonPg.CheckedChanged += new System.EventHandler(this.cbSzablonPg_CheckedChanged);
             // 
             // cbSzablonFK
             // 
@@ -1056,7 +1056,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonFK.TabIndex = 20;
             this.cbSzablonFK.Text = "Szablon FK";
             this.cbSzablonFK.UseVisualStyleBackColor = true;
-            this.cbSzablonFK.CheckedChanged += new System.EventHandler(this.cbNowyK_CheckedChanged);
+            this.cbSzablonFK.CheckedChanged += new System.EventHandler(this.cbSzablonFK_CheckedChanged);
             // 
             // butWybPz
             // 
@@ -1097,7 +1097,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonPz.TabIndex = 18;
             this.cbSzablonPz.Text = "Szablon Pz";
             this.cbSzablonPz.UseVisualStyleBackColor = true;
-            this.cbSzablonPz.CheckedChanged += new System.EventHandler(this.cbPz_CheckedChanged);
+            this.cbSzablonPz.CheckedChanged += new System.EventHandler(this.cbSzablonPz_CheckedChanged);
             // 
             // cbSzablonWz
             // 
@@ -1108,7 +1108,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonWz.TabIndex = 14;
             this.cbSzablonWz.Text = "Szablon Wz";
             this.cbSzablonWz.UseVisualStyleBackColor = true;
-            this.cbSzablonWz.CheckedChanged += new System.EventHandler(this.cbWz_CheckedChanged);
+            this.cbSzablonWz.CheckedChanged += new System.EventHandler(this.cbSzablonWz_CheckedChanged);
             // 
             // cbSzablonFa
             // 
@@ -1119,7 +1119,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonFa.TabIndex = 10;
             this.cbSzablonFa.Text = "Szablon Fa";
             this.cbSzablonFa.UseVisualStyleBackColor = true;
-            this.cbSzablonFa.CheckedChanged += new System.EventHandler(this.cbFa_CheckedChanged);
+            this.cbSzablonFa.CheckedChanged += new System.EventHandler(this.cbSzablonFa_CheckedChanged);
             // 
             // butWybWz
             // 
@@ -1140,7 +1140,7 @@ namespace SelroTro.SerwerWydruku
             this.cbSzablonWz2.TabIndex = 16;
             this.cbSzablonWz2.Text = "Szablon Wz (cena  rabat)";
             this.cbSzablonWz2.UseVisualStyleBackColor = true;
-            this.cbSzablonWz2.CheckedChanged += new System.EventHandler(this.cbWz2_CheckedChanged);
+            this.cbSzablonWz2.CheckedChanged += new System.EventHandler(this.cbSzablonWz2_CheckedChanged);
             // 
             // labPostep
             // 

@@ -394,7 +394,7 @@ namespace SelroTro.SerwerWydruku
         
             }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void tbStanWydruku_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -497,7 +497,7 @@ namespace SelroTro.SerwerWydruku
             DajDynamiczna(RodzajSzablonDyn.Pz2, true,cbSzablonPz.Checked);
         }
 
-        private void cbNowyK_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonFK_CheckedChanged(object sender, EventArgs e)
         {
             // The FK checkbox drives three template kinds at once, FKdd, FK and FpfFk, all with
             // the same flag.
@@ -506,7 +506,7 @@ namespace SelroTro.SerwerWydruku
             DajDynamiczna(RodzajSzablonDyn.FpfFk, false, cbSzablonFK.Checked);
         }
 
-        private void cbNowyPB_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonPg_CheckedChanged(object sender, EventArgs e)
         {
             DajDynamiczna(RodzajSzablonDyn.PGdd, false,cbSzablonPg.Checked);
         }
@@ -644,22 +644,22 @@ namespace SelroTro.SerwerWydruku
             
         }
 
-        private void cbFa_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonFa_CheckedChanged(object sender, EventArgs e)
         {
             DajDynamiczna(RodzajSzablonDyn.Fa2, false,cbSzablonFa.Checked);
         }
 
-        private void cbWz_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonWz_CheckedChanged(object sender, EventArgs e)
         {
             DajDynamiczna(RodzajSzablonDyn.Wz2, false,cbSzablonWz.Checked);
         }
 
-        private void cbWz2_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonWz2_CheckedChanged(object sender, EventArgs e)
         {
             DajDynamiczna(RodzajSzablonDyn.Wz3, false,cbSzablonWz2.Checked);
         }
 
-        private void cbPz_CheckedChanged(object sender, EventArgs e)
+        private void cbSzablonPz_CheckedChanged(object sender, EventArgs e)
         {
             DajDynamiczna(RodzajSzablonDyn.Pz2, false,cbSzablonPz.Checked);
         }
@@ -706,7 +706,7 @@ namespace SelroTro.SerwerWydruku
             dajTekstLogo();
         }
 
-        private void cbsZmienStanWydruku_CheckedChanged(object sender, EventArgs e)
+        private void cbZmienStanWydruku_CheckedChanged(object sender, EventArgs e)
         {
             // The replacement text for the print state can be edited only while its checkbox is
             // on. The designer starts it disabled.
@@ -760,7 +760,7 @@ namespace SelroTro.SerwerWydruku
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void listViewAdres_DoubleClick(object sender, EventArgs e)
         {
             if (listViewAdres.SelectedItems.Count > 0)
             {

@@ -88,11 +88,11 @@ namespace SelroTro.SerwerWydruku
             this.tbTekstZadluzenie = new System.Windows.Forms.TextBox();
             this.cbZadluzenieFa = new System.Windows.Forms.CheckBox();
             this.cbWystawilFa = new System.Windows.Forms.CheckBox();
-            this.cbKowatVatFpf = new System.Windows.Forms.CheckBox();
+            this.cbKwotaVatFpf = new System.Windows.Forms.CheckBox();
             this.cbGodzinaWz = new System.Windows.Forms.CheckBox();
             this.cbRozdzielPrefikIndekOdNazwy = new System.Windows.Forms.CheckBox();
             this.cbWystawilWz = new System.Windows.Forms.CheckBox();
-            this.cbPrekisIndeksWNazwieArtWz = new System.Windows.Forms.CheckBox();
+            this.cbPrefiksIndeksWNazwieArtWz = new System.Windows.Forms.CheckBox();
             this.cbNumerWzNaFa = new System.Windows.Forms.CheckBox();
             this.cbPrefiksIndeksWNazwieDokSp = new System.Windows.Forms.CheckBox();
             this.cbTrasa = new System.Windows.Forms.CheckBox();
@@ -651,11 +651,11 @@ namespace SelroTro.SerwerWydruku
             this.groupBox4.Controls.Add(this.cbDaneFiliiWNaglowku);
             this.groupBox4.Controls.Add(this.groupBox12);
             this.groupBox4.Controls.Add(this.cbWystawilFa);
-            this.groupBox4.Controls.Add(this.cbKowatVatFpf);
+            this.groupBox4.Controls.Add(this.cbKwotaVatFpf);
             this.groupBox4.Controls.Add(this.cbGodzinaWz);
             this.groupBox4.Controls.Add(this.cbRozdzielPrefikIndekOdNazwy);
             this.groupBox4.Controls.Add(this.cbWystawilWz);
-            this.groupBox4.Controls.Add(this.cbPrekisIndeksWNazwieArtWz);
+            this.groupBox4.Controls.Add(this.cbPrefiksIndeksWNazwieArtWz);
             this.groupBox4.Controls.Add(this.cbNumerWzNaFa);
             this.groupBox4.Controls.Add(this.cbPrefiksIndeksWNazwieDokSp);
             this.groupBox4.Controls.Add(this.cbTrasa);
@@ -902,15 +902,15 @@ namespace SelroTro.SerwerWydruku
             this.cbWystawilFa.Text = "\"Wystawil\" (Fa)";
             this.cbWystawilFa.UseVisualStyleBackColor = true;
             // 
-            // cbKowatVatFpf
+            // cbKwotaVatFpf
             // 
-            this.cbKowatVatFpf.AutoSize = true;
-            this.cbKowatVatFpf.Location = new System.Drawing.Point(150, 134);
-            this.cbKowatVatFpf.Name = "cbKowatVatFpf";
-            this.cbKowatVatFpf.Size = new System.Drawing.Size(115, 17);
-            this.cbKowatVatFpf.TabIndex = 15;
-            this.cbKowatVatFpf.Text = "\"Kwota Vat\" (FPR)";
-            this.cbKowatVatFpf.UseVisualStyleBackColor = true;
+            this.cbKwotaVatFpf.AutoSize = true;
+            this.cbKwotaVatFpf.Location = new System.Drawing.Point(150, 134);
+            this.cbKwotaVatFpf.Name = "cbKwotaVatFpf";
+            this.cbKwotaVatFpf.Size = new System.Drawing.Size(115, 17);
+            this.cbKwotaVatFpf.TabIndex = 15;
+            this.cbKwotaVatFpf.Text = "\"Kwota Vat\" (FPR)";
+            this.cbKwotaVatFpf.UseVisualStyleBackColor = true;
             // 
             // cbGodzinaWz
             // 
@@ -943,15 +943,15 @@ namespace SelroTro.SerwerWydruku
             this.cbWystawilWz.UseVisualStyleBackColor = true;
             this.cbWystawilWz.CheckedChanged += new System.EventHandler(this.cbWystawilWz_CheckedChanged);
             // 
-            // cbPrekisIndeksWNazwieArtWz
+            // cbPrefiksIndeksWNazwieArtWz
             // 
-            this.cbPrekisIndeksWNazwieArtWz.AutoSize = true;
-            this.cbPrekisIndeksWNazwieArtWz.Location = new System.Drawing.Point(150, 180);
-            this.cbPrekisIndeksWNazwieArtWz.Name = "cbPrekisIndeksWNazwieArtWz";
-            this.cbPrekisIndeksWNazwieArtWz.Size = new System.Drawing.Size(207, 17);
-            this.cbPrekisIndeksWNazwieArtWz.TabIndex = 9;
-            this.cbPrekisIndeksWNazwieArtWz.Text = "Prefiks, indeks w nazwie artykulu (Wz)";
-            this.cbPrekisIndeksWNazwieArtWz.UseVisualStyleBackColor = true;
+            this.cbPrefiksIndeksWNazwieArtWz.AutoSize = true;
+            this.cbPrefiksIndeksWNazwieArtWz.Location = new System.Drawing.Point(150, 180);
+            this.cbPrefiksIndeksWNazwieArtWz.Name = "cbPrefiksIndeksWNazwieArtWz";
+            this.cbPrefiksIndeksWNazwieArtWz.Size = new System.Drawing.Size(207, 17);
+            this.cbPrefiksIndeksWNazwieArtWz.TabIndex = 9;
+            this.cbPrefiksIndeksWNazwieArtWz.Text = "Prefiks, indeks w nazwie artykulu (Wz)";
+            this.cbPrefiksIndeksWNazwieArtWz.UseVisualStyleBackColor = true;
             // 
             // cbNumerWzNaFa
             // 
@@ -1269,11 +1269,11 @@ namespace SelroTro.SerwerWydruku
         private System.Windows.Forms.CheckBox cbAdresDostawyWz;
         private System.Windows.Forms.CheckBox cbDaneFiliiWNaglowku;
         private System.Windows.Forms.CheckBox cbWystawilFa;
-        private System.Windows.Forms.CheckBox cbKowatVatFpf;
+        private System.Windows.Forms.CheckBox cbKwotaVatFpf;
         private System.Windows.Forms.CheckBox cbGodzinaWz;
         private System.Windows.Forms.CheckBox cbRozdzielPrefikIndekOdNazwy;
         private System.Windows.Forms.CheckBox cbWystawilWz;
-        private System.Windows.Forms.CheckBox cbPrekisIndeksWNazwieArtWz;
+        private System.Windows.Forms.CheckBox cbPrefiksIndeksWNazwieArtWz;
         private System.Windows.Forms.CheckBox cbNrSystemowyTransakcji;
         private System.Windows.Forms.CheckBox cbNumerWzNaFa;
         private System.Windows.Forms.CheckBox cbPrefiksIndeksWNazwieDokSp;

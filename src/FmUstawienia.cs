@@ -321,14 +321,14 @@ namespace SelroTro.SerwerWydruku
                 }
                 cbTrasa.Checked = _ustaw.Ustawienia.CzyTrasa;
                 cbPrefiksIndeksWNazwieDokSp.Checked = _ustaw.Ustawienia.CzyPrefiksIndeksSp;
-                cbPrekisIndeksWNazwieArtWz.Checked = _ustaw.Ustawienia.CzyPrefiksIndeksWz;
+                cbPrefiksIndeksWNazwieArtWz.Checked = _ustaw.Ustawienia.CzyPrefiksIndeksWz;
                 cbRozdzielPrefikIndekOdNazwy.Checked = _ustaw.Ustawienia.CzyRozdzilPrefikIndekOdNazwa;
                 cbNumerWzNaFa.Checked = _ustaw.Ustawienia.CzyNumerWzNaFakturze;
                 cbNrSystemowyTransakcji.Checked = _ustaw.Ustawienia.CzySystemowyNrTransakcji;
                 cbWystawilFa.Checked = _ustaw.Ustawienia.CzyWystawilFa;
                 cbWystawilWz.Checked = _ustaw.Ustawienia.CzyWystawilWz;
                 cbGodzinaWz.Checked = _ustaw.Ustawienia.CzyDrukujGodzinaWz;
-                cbKowatVatFpf.Checked = _ustaw.Ustawienia.CzyDrukujKwotaVatPrf;
+                cbKwotaVatFpf.Checked = _ustaw.Ustawienia.CzyDrukujKwotaVatPrf;
                 cbDaneFiliiWNaglowku.Checked = _ustaw.Ustawienia.CzyDaneFiliiWNaglowku;
                 cbSortWzPoNrPolki.Checked = _ustaw.Ustawienia.CzySortWzPoNrPolki;
                 cbIndeksFiskalny.Checked = _ustaw.Ustawienia.CzyIndeksFisk;
@@ -409,7 +409,7 @@ namespace SelroTro.SerwerWydruku
         /// flag. It can show the column editor first and then writes the whole array back. With
         /// czyOtworz false, the flag is stored without a dialog.
         /// </summary>
-        private void DajDynamiczna(RodzajSzablonDyn znacznik, bool czyOtworz, bool czyDynamiczySzablon)
+        private void DajDynamiczna(RodzajSzablonDyn znacznik, bool czyOtworz, bool czyDynamicznySzablon)
         {
             try
             {
@@ -444,13 +444,13 @@ namespace SelroTro.SerwerWydruku
                         _przygotujSzablon.SlowSzablonow
                                         .ToDictionary(x => x.Key, x => x.Value.Item1);
                     aktDyn = _przygotujSzablon.DajDomyslnyNaglowek(znacznik, naglowki);
-                    aktDyn.CzyDynamiczny = czyDynamiczySzablon;
+                    aktDyn.CzyDynamiczny = czyDynamicznySzablon;
                 }
                 else
                 {
                     // aktDyn is the same object held in SzablonyDynamiczne, so this flag is
                     // already changed on the stored entry before the dialog below is shown.
-                    aktDyn.CzyDynamiczny = czyDynamiczySzablon;
+                    aktDyn.CzyDynamiczny = czyDynamicznySzablon;
                 }
                 var szabl = new FmUstawieniaSzablon(aktDyn, znacznik);
                 if (czyOtworz)
@@ -550,14 +550,14 @@ namespace SelroTro.SerwerWydruku
                 _ustaw.Ustawienia.CzyKierunekDanychWs = !rbLokalnie.Checked;
                 _ustaw.Ustawienia.CzyTrasa = cbTrasa.Checked;
                 _ustaw.Ustawienia.CzyPrefiksIndeksSp = cbPrefiksIndeksWNazwieDokSp.Checked;
-                _ustaw.Ustawienia.CzyPrefiksIndeksWz = cbPrekisIndeksWNazwieArtWz.Checked;
+                _ustaw.Ustawienia.CzyPrefiksIndeksWz = cbPrefiksIndeksWNazwieArtWz.Checked;
                 _ustaw.Ustawienia.CzyRozdzilPrefikIndekOdNazwa = cbRozdzielPrefikIndekOdNazwy.Checked;
                 _ustaw.Ustawienia.CzyNumerWzNaFakturze = cbNumerWzNaFa.Checked;
                 _ustaw.Ustawienia.CzySystemowyNrTransakcji = cbNrSystemowyTransakcji.Checked;
                 _ustaw.Ustawienia.CzyWystawilFa = cbWystawilFa.Checked;
                 _ustaw.Ustawienia.CzyWystawilWz = cbWystawilWz.Checked;
                 _ustaw.Ustawienia.CzyDrukujGodzinaWz =cbGodzinaWz.Checked;
-                _ustaw.Ustawienia.CzyDrukujKwotaVatPrf = cbKowatVatFpf.Checked;
+                _ustaw.Ustawienia.CzyDrukujKwotaVatPrf = cbKwotaVatFpf.Checked;
                 _ustaw.Ustawienia.CzyDaneFiliiWNaglowku = cbDaneFiliiWNaglowku.Checked;
                 _ustaw.Ustawienia.CzySortWzPoNrPolki = cbSortWzPoNrPolki.Checked;
                 _ustaw.Ustawienia.CzyIndeksFisk = cbIndeksFiskalny.Checked;

@@ -300,7 +300,7 @@ namespace SelroTro.SerwerWydruku
                 // Krd text stays only when the box was already in the saved state.
                 tbKrd.Text = _ustaw.Ustawienia.Krd;
                 cbKRD.Checked = _ustaw.Ustawienia.CzyKrd;
-                // The three logo checkboxes below fire dajTekstLogo when they change, which
+                // The three logo checkboxes below fire DajTekstLogo when they change, which
                 // replaces this text with "Logo.jpg" or "Brak".
                 tbLogo.Text = _ustaw.Ustawienia.Logo;
                 cbLogoFa.Checked = _ustaw.Ustawienia.CzyLogoFa;
@@ -678,7 +678,7 @@ namespace SelroTro.SerwerWydruku
             }
         }
 
-        private void dajTekstLogo()
+        private void DajTekstLogo()
         {
             // The logo file name is "Brak" only when the logo is off for Fa, FK and Wz alike.
             // Otherwise it is "Logo.jpg".
@@ -693,17 +693,17 @@ namespace SelroTro.SerwerWydruku
         }
         private void cbLogoFa_CheckedChanged(object sender, EventArgs e)
         {
-           dajTekstLogo();
+           DajTekstLogo();
         }
 
         private void cbLogoFk_CheckedChanged(object sender, EventArgs e)
         {
-            dajTekstLogo();
+            DajTekstLogo();
         }
 
         private void cbLogoWz_CheckedChanged(object sender, EventArgs e)
         {
-            dajTekstLogo();
+            DajTekstLogo();
         }
 
         private void cbZmienStanWydruku_CheckedChanged(object sender, EventArgs e)

@@ -4,14 +4,10 @@ using System.Configuration;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using SelroTro.ClDataContract;
 using SelroTro.ClDrukujSw;
 using SelroTro.ClOgolneLokal;
 using SelroTro.ClZwrotnica;
-using Button = System.Windows.Forms.Button;
-using ComboBox = System.Windows.Forms.ComboBox;
-using TextBox = System.Windows.Forms.TextBox;
 
 namespace SelroTro.SerwerWydruku
 {

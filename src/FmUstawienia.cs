@@ -14,15 +14,15 @@ namespace SelroTro.SerwerWydruku
     public partial class FmUstawienia : Form
     {
         private readonly ClPrzygotujSzablon _przygotujSzablon;
-        private readonly ClZwrotnicaSw _zwrot;
+        private readonly ClZwrotnicaSw _zwrotnica;
         private readonly ILogger _log;
         private ClFilia[] _filie;
         private readonly ClUstawienia _ustaw;
-        public FmUstawienia(ILogger log, ClZwrotnicaSw zwrot, ClPrzygotujSzablon przygotujSzablon, ClUstawienia ustaw)
+        public FmUstawienia(ILogger log, ClZwrotnicaSw zwrotnica, ClPrzygotujSzablon przygotujSzablon, ClUstawienia ustaw)
         {
             InitializeComponent();
             _log = log;
-            _zwrot = zwrot;
+            _zwrotnica = zwrotnica;
             // _filie starts as an empty array so branch lookups work before the load handler
             // replaces it.
             _filie = new ClFilia[0];
@@ -198,7 +198,7 @@ namespace SelroTro.SerwerWydruku
             {
                 labPostep.Text = string.Empty;
                 // A null result is logged and reported, but loading continues.
-                _filie = _zwrot.PobierzFilie();
+                _filie = _zwrotnica.PobierzFilie();
                 if (_filie == null)
                 {
                     _log.ZapiszDoLogu("Problem z pobraniem filii!");
